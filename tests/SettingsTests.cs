@@ -66,6 +66,18 @@ namespace Tests
     }
 
     [Fact]
+    public void LoadReadsAFileThatAnotherReaderHoldsOpen()
+    {
+      SavedSettings();
+      using (new FileStream(paths[0], FileMode.Open, FileAccess.Read, FileShare.Read))
+      {
+        KeyJnoteGUI.Settings loaded = new KeyJnoteGUI.Settings();
+        loaded.Load();
+        Assert.Equal(90, loaded.input.Rotate);
+      }
+    }
+
+    [Fact]
     public void LoadThrowsWhenAFileHoldsAnotherGroup()
     {
       Serializer.Serializar(new Input(), paths[2]);

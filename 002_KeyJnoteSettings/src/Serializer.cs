@@ -34,17 +34,18 @@ namespace KeyJnoteSettings
         {
             if (File.Exists(FilePath))
             {
-                FileStream F = new FileStream(FilePath, FileMode.Open, FileAccess.ReadWrite);
+                using (FileStream F = new FileStream(FilePath, FileMode.Open, FileAccess.Read))
+                {
+                    BinaryFormatter B = new BinaryFormatter();
+                    // Set before Deserialize so that every type named in the stream passes through
+                    // IsAllowed.
+                    B.Binder = new AllowedTypesBinder();
 
-                BinaryFormatter B = new BinaryFormatter();
-                // Set before Deserialize so that every type named in the stream passes through
-                // IsAllowed.
-                B.Binder = new AllowedTypesBinder();
+                    object Obj = B.Deserialize(F);
+                    F.Close();
 
-                object Obj = B.Deserialize(F);
-                F.Close();
-
-                return Obj;
+                    return Obj;
+                }
             }
             return null;
         }
