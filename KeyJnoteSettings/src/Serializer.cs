@@ -41,10 +41,7 @@ namespace KeyJnoteSettings
                     // IsAllowed.
                     B.Binder = new AllowedTypesBinder();
 
-                    object Obj = B.Deserialize(F);
-                    F.Close();
-
-                    return Obj;
+                    return B.Deserialize(F);
                 }
             }
             return null;
